@@ -51,7 +51,7 @@ namespace GALREVAN.ApplicationMng.Entities
         {
             // Empty entries are dropped, so a list holding only empty strings yields an empty
             // string rather than null; a null list yields null.
-            get => Domains != null ? string.Join(";", Domains.Where(x => !string.IsNullOrEmpty(x)).ToList()) : null;
+            get => Domains != null ? string.Join(";", Domains.Where(x => !string.IsNullOrEmpty(x))) : null;
             set
             {
                 // Blank or whitespace-only text clears the list to null, not to an empty list.
