@@ -1,4 +1,5 @@
 using GALREVAN.Framework.Entities;
+using GALREVAN.Framework.Entities.Interfaces;
 using GALREVAN.Identity.Entities;
 using System;
 using System.Collections.Generic;
@@ -9,8 +10,8 @@ using System.Linq;
 namespace GALREVAN.ApplicationMng.Entities
 {
     [Table("Application")]
-    public class SystemApplication : BaseEntity, Framework.Entities.Interfaces.IImageEntity, Framework.Entities.Interfaces.ICodeEntity, Framework.Entities.Interfaces.INameEntity, Framework.Entities.Interfaces.IDescriptionEntity,
-        Framework.Entities.Interfaces.IParentChildEntity, IDomainEntity
+    public class SystemApplication : BaseEntity, IImageEntity, ICodeEntity, INameEntity, IDescriptionEntity,
+        IParentChildEntity, IDomainEntity
     {
 
         [Key]
